@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps this object alive when a new scene loads.
+/// </summary>
+public class DontDestroy : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+        DontDestroyOnLoad(GetComponent<Transform>().gameObject);
+    }
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
