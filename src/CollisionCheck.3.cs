@@ -5,10 +5,6 @@ using UnityEngine.UI;
 
 public partial class CollisionCheck : MonoBehaviour
 {
-    public Sprite circle;
-    SoundEffectPlay MSState;
-    int BpValue;
-
     IEnumerator ScissorAnim(GameObject gobject)
     {
         yield return new WaitForSeconds(0.5f);

@@ -1,4 +1,3 @@
-using CancerPatientSurgeryMedicalAdventure.Script;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,0 +1,122 @@
+// Scene setup: what a loaded scene holds besides blank objects. The scene's scripts sit on one object,
+// "ControllerObject"; the sound objects are kept across scenes; public fields are filled with blank
+// objects named after the field; the fade's end event calls the scene's fade-end method; and the few
+// objects whose start state the scripts rely on (locked trays, hidden ticks, colliders off) are set.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Player
+{
+    public static class Scenes
+    {
+        public const string Controller = "ControllerObject";
+
+        static readonly Type[] Treatment = { typeof(ButtonsAnimation), typeof(TouchTools), typeof(CharacterAnimation) };
+
+        /// <summary>Each scene's scripts and the method its fade's end event calls.</summary>
+        static readonly Dictionary<string, (Type[] scripts, string fadeEnd)> Controllers = new()
+        {
+            ["MainMenu"] = (new[] { typeof(MainMenuScript) }, "LoadScene"),
+            ["SelectionScene"] = (new[] { typeof(SelectionScript) }, "LoadScene"),
+            ["LastGamePlay"] = (new[] { typeof(LastGamePlay) }, "FadeEnd"),
+            ["FinalScreen"] = (new[] { typeof(FinalScreenScript) }, "FadeEnd"),
+        };
+
+        /// <summary>The gamePlayNo each treatment scene is played with.</summary>
+        public static readonly Dictionary<string, int> GamePlayNo = new()
+        {
+            ["MouthCancerGP1"] = 1, ["MouthCancerGP2"] = 2, ["MouthCancerGP3"] = 3,
+            ["SkinCancerGP1"] = 4, ["SkinCancerGP2"] = 5, ["SkinCancerGP3"] = 6,
+            ["BrainTumorCancerGP1"] = 7, ["BrainTumorCancerGP2"] = 8, ["BrainTumorCancerGP3"] = 9, ["BrainTumorCancerGP4"] = 13,
+            ["KidneyCancerGP1"] = 10, ["KidneyCancerGP2"] = 11, ["KidneyCancerGP4"] = 12,
+        };
+
+        /// <summary>
+        /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
+        /// (Image off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
+        /// and "under PARENT: children".
+        /// </summary>
+        static readonly Dictionary<string, string> StartState = new()
+        {
+            ["SelectionScene"] = "locked: Character2 Character3 Character4",
+        };
+
+        public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);
+
+        public static void Setup(string scene)
+        {
+            Keep("SoundEffects", typeof(AudioSource), typeof(SoundEffectPlay), typeof(DontDestroy));
+            Keep("BackgroundMusic", typeof(AudioSource), typeof(DontDestroy));
+            Engine.Muted = true;
+            if (StartState.TryGetValue(scene, out var state)) Apply(state);
+            Engine.Muted = false;
+            var (scripts, fadeEnd) = Controllers.TryGetValue(scene, out var c) ? c : (Treatment, "FadingAnimFinish");
+            var controller = new GameObject(Controller);
+            foreach (var type in scripts) Fill((MonoBehaviour)controller.AddComponent(type));
+            var fade = Object("FadeObject");
+            fade.GetComponent<EasyTween>().AnimationEnd = () => controller.SendMessage(fadeEnd);
+            if (scene == "BrainTumorCancerGP1") Object("HairMachineMove").AddComponent<ToolMove>();
+        }
+
+        static void Keep(string name, params Type[] components)
+        {
+            if (Engine.Existing(name) != null) return;
+            var kept = new GameObject(name);
+            foreach (var type in components) Fill(kept.AddComponent(type) as MonoBehaviour);
+        }
+
+        /// <summary>The scene's object of that name, made blank if the scene has none yet.</summary>
+        static GameObject Object(string name) => Engine.Existing(name) ?? new GameObject(name);
+
+        /// <summary>Fills the public fields a scene would fill with blank objects named after the field.</summary>
+        public static void Fill(MonoBehaviour script)
+        {
+            if (script == null) return;
+            foreach (var field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(script) == null))
+            {
+                var name = field.Name;
+                if (field.FieldType == typeof(GameObject)) field.SetValue(script, Object(name));
+                else if (field.FieldType == typeof(GameObject[]))
+                    field.SetValue(script, Enumerable.Range(1, 4).Select(i => Inactive(Object(name + i))).ToArray());
+                else if (field.FieldType == typeof(AudioClip)) field.SetValue(script, new AudioClip { name = name });
+                else if (field.FieldType == typeof(Sprite)) field.SetValue(script, new Sprite { name = name });
+            }
+        }
+
+        static GameObject Inactive(GameObject o)
+        {
+            var muted = Engine.Muted;
+            Engine.Muted = true;
+            o.SetActive(false);
+            Engine.Muted = muted;
+            return o;
+        }
+
+        static void Apply(string state)
+        {
+            foreach (var clause in state.Split(';', StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = clause.Split(':');
+                var key = parts[0].Trim();
+                foreach (var name in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var o = Object(name);
+                    switch (key)
+                    {
+                        case "NotMove": o.tag = "NotMove"; break;
+                        case "hidden": o.GetComponent<Image>().enabled = false; break;
+                        case "off": o.GetComponent<BoxCollider2D>().enabled = false; break;
+                        case "inactive": o.SetActive(false); break;
+                        case "empty": o.GetComponent<Image>().fillAmount = 0; break;
+                        case "locked": o.GetComponent<Button>().interactable = false; break;
+                        default: o.transform.SetParent(Object(key.Split(' ')[1]).transform); break;
+                    }
+                }
+            }
+        }
+    }
+}
