@@ -35,14 +35,19 @@ namespace Player
             ["KidneyCancerGP1"] = 10, ["KidneyCancerGP2"] = 11, ["KidneyCancerGP4"] = 12,
         };
 
+        const string Eyes = "hidden: Character1.0 Character2.0 Character3.0 Character4.0;";
+        const string Panels = "hidden: CoinsPanel NextButtonFinal;";
+
         /// <summary>
         /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
         /// (Image off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
-        /// and "under PARENT: children".
+        /// and "under PARENT: children". "X.i" names X's i-th child.
         /// </summary>
         static readonly Dictionary<string, string> StartState = new()
         {
             ["SelectionScene"] = "locked: Character2 Character3 Character4",
+            ["LastGamePlay"] = "hidden: NextButton DarkBg Light1 Light2 Light3",
+            ["FinalScreen"] = Eyes + "hidden: floor Character1.1 Character2.1 Character3.1 Character4.1",
         };
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);
@@ -53,6 +58,7 @@ namespace Player
             Keep("BackgroundMusic", typeof(AudioSource), typeof(DontDestroy));
             Engine.Muted = true;
             if (StartState.TryGetValue(scene, out var state)) Apply(state);
+            if (GamePlayNo.ContainsKey(scene)) Apply(Panels);
             Engine.Muted = false;
             var (scripts, fadeEnd) = Controllers.TryGetValue(scene, out var c) ? c : (Treatment, "FadingAnimFinish");
             var controller = new GameObject(Controller);
@@ -104,7 +110,8 @@ namespace Player
                 var key = parts[0].Trim();
                 foreach (var name in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 {
-                    var o = Object(name);
+                    var dot = name.LastIndexOf('.');
+                    var o = dot < 0 ? Object(name) : Object(name[..dot]).transform.GetChild(int.Parse(name[(dot + 1)..])).gameObject;
                     switch (key)
                     {
                         case "NotMove": o.tag = "NotMove"; break;

@@ -320,7 +320,7 @@ public class SelectionScript : MonoBehaviour, IinAppPurchaseEvents
 			GameObject.Find ("Lock1").SetActive (false);
 			GameObject.Find ("CoinsUnlock").SetActive (false);
 			GameObject.Find ("Character2").GetComponent<Button> ().interactable = true;
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 100);
+			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 200);
 			GameObject.Find ("TotalCoinsShow").GetComponent<Text> ().text = string.Format ("{0:00}", PlayerPrefs.GetInt ("TotalCoins"));
 		} else {
 			AndroidInAppPurchases.PurchaseItem ("com.syrinia.cancer.surgerysimulator.unlockall", this);

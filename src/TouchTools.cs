@@ -1423,9 +1423,9 @@ public class TouchTools : MonoBehaviour
 
     public void NextButtonFinal(RectTransform image)
     {
-        // Application.LoadLevel is the older scene-loading call. It loads the "LastScreen" scene
-        // by name, which must be in the build settings.
-        Application.LoadLevel("LastScreen");
+        // Application.LoadLevel is the older scene-loading call. It loads the operation's last
+        // screen, "LastGamePlay", by name, which must be in the build settings.
+        Application.LoadLevel("LastGamePlay");
     }
 
     /// <summary>
