@@ -48,6 +48,12 @@ namespace Player
             ["SelectionScene"] = "locked: Character2 Character3 Character4",
             ["LastGamePlay"] = "hidden: NextButton DarkBg Light1 Light2 Light3",
             ["FinalScreen"] = Eyes + "hidden: floor Character1.1 Character2.1 Character3.1 Character4.1",
+            ["MouthCancerGP1"] = Eyes + "NotMove: CatcherTray TorchTray; under movingInjectionGp1: movingInjection2;"
+                + "hidden: InjectionTick CatcherTick TorchLightTick HandHint TorchLight movingInjectionGp1",
+            ["MouthCancerGP2"] = "NotMove: SprayTray DropperTray CameraTray;"
+                + "hidden: SuckerTick ShowerTick DropperTick CameraTick Hint SuckerTool SprayTool DropperTool CameraTool drop",
+            ["MouthCancerGP3"] = "NotMove: CottonTray NeedleTray BandageTray; off: stichCollider2 stichCollider3 stichCollider4;"
+                + "hidden: LazerTick CottonTick NeedleTick BandageTick Hint LazerTool Cotton CircleHint CottonInjury2 Watch",
         };
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);

@@ -11,14 +11,16 @@ using Xunit;
 /// <summary>Plays the game through the player, with fresh static state, settings and trace.</summary>
 public sealed class Play : IDisposable
 {
+    /// <summary>The game's static state as the program starts, read before any test plays.</summary>
+    static readonly (FieldInfo field, object value)[] Initial = typeof(StaticVariables)
+        .GetFields(BindingFlags.Public | BindingFlags.Static).Select(f => (f, f.GetValue(null))).ToArray();
+
     readonly StringWriter trace = new();
     readonly string prefs = Path.Combine(Path.GetTempPath(), $"prefs-{Guid.NewGuid():N}.txt");
 
     public Play(string scene = "MainMenu", int patient = 0, params (string key, int value)[] settings)
     {
-        foreach (var f in typeof(StaticVariables).GetFields(BindingFlags.Public | BindingFlags.Static))
-            f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-        typeof(StaticVariables).TypeInitializer.Invoke(null, null);
+        foreach (var (field, value) in Initial) field.SetValue(null, value);
         PELDERIXAndroidInApp.AndroidInAppPurchases.TestPurchasesPay = false;
         PlayerPrefs.FilePath = prefs;
         foreach (var (key, value) in settings) PlayerPrefs.SetInt(key, value);
@@ -26,12 +28,29 @@ public sealed class Play : IDisposable
         Assert.True(Host.Start(scene, patient));
     }
 
-    /// <summary>Runs player commands and returns what they traced.</summary>
-    public string Run(params string[] commands)
+    /// <summary>Runs player commands (lines, or lists of lines) and returns what they traced.</summary>
+    public string Run(params object[] commands)
     {
         var start = trace.GetStringBuilder().Length;
-        foreach (var c in commands) Host.Execute(c);
+        foreach (var c in commands.SelectMany(c => c as string[] ?? new[] { (string)c })) Host.Execute(c);
         return trace.ToString()[start..];
+    }
+
+    /// <summary>A tool dragged from its tray onto a spot of the patient and let go.</summary>
+    public static string[] Drag(string tray, string spot, string tool) =>
+        new[] { $"call BeginDrag {tray}", $"call Drag {tray}", $"touch {spot} {tool}", $"call EndDrag {tray}" };
+
+    public static string[] Times(int n, params string[] commands) => Enumerable.Repeat(commands, n).SelectMany(c => c).ToArray();
+
+    public static int Coins => PlayerPrefs.GetInt("TotalCoins");
+
+    /// <summary>The level-up popup is up and its Next leads through the fade to the next scene.</summary>
+    public void NextScene(string scene)
+    {
+        var popup = Object("LevelUpPopup").GetComponent<TweenScale>();
+        Assert.Equal(UITweener.Method.BounceIn, popup.method);
+        Run("call NextSceneLoad", "wait 1.1");
+        Assert.Equal(scene, Engine.LoadedScene);
     }
 
     public string Trace => trace.ToString();
