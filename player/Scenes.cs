@@ -54,6 +54,12 @@ namespace Player
                 + "hidden: SuckerTick ShowerTick DropperTick CameraTick Hint SuckerTool SprayTool DropperTool CameraTool drop",
             ["MouthCancerGP3"] = "NotMove: CottonTray NeedleTray BandageTray; off: stichCollider2 stichCollider3 stichCollider4;"
                 + "hidden: LazerTick CottonTick NeedleTick BandageTick Hint LazerTool Cotton CircleHint CottonInjury2 Watch",
+            ["SkinCancerGP1"] = "NotMove: InjectionTray TorchTray SuckerTray; under movingInjectionGp1: movingInjection2;"
+                + "hidden: CottonTick InjectionTick TorchLightTick HandHint Cotton TorchLight movingInjectionGp1 CottonInjury2 Watch",
+            ["SkinCancerGP2"] = "NotMove: SprayTray DropperTray LazerTray NeedleTray SprayBottleTray;"
+                + "off: stichCollider2 stichCollider3 stichCollider4; hidden: SuckerTick ShowerTick DropperTick LazerTick NeedleTick"
+                + " Needle1Tick SprayBottleTick Hint SuckerTool SprayTool DropperTool LazerTool SprayBottle CircleHint drop",
+            ["SkinCancerGP3"] = "NotMove: GelTray BandageTray; hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
         };
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);

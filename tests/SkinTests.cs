@@ -1,0 +1,94 @@
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+public class SkinTests
+{
+    [Fact]
+    public void CottonInjectionAndTorchLeadToTheSecondScreen()
+    {
+        using var play = new Play("SkinCancerGP1", 4);
+        var trace = play.Run("wait 1.2", "call BeginDrag CottonTray", Play.Times(20, "touch CottonInjury2 Cotton"), "wait 2.2");
+        Assert.Contains("Character sprite Skin-Cancer/G-1/ch-1", trace);
+        Assert.Contains("CottonTick shown", trace);
+        Assert.Contains("InjectionTray tag Untagged", trace);
+        trace = play.Run(Play.Drag("InjectionTray", "InjectionColl", "movingInjection2"),
+            Play.Times(14, "call injectionFillingDrag SyringeHandle"), "wait 1");
+        Assert.Contains("InjectionTick shown", trace);
+        Assert.Contains("TorchTray tag Untagged", trace);
+        trace = play.Run(Play.Drag("TorchTray", "LightColl", "TorchLight"), "wait 1.5");
+        Assert.Contains("TorchLightTick shown", trace);
+        Assert.Equal(60, Play.Coins);
+        play.NextScene("SkinCancerGP2");
+        Assert.Equal(5, StaticVariables.gamePlayNo);
+    }
+
+    [Fact]
+    public void SuckerShowerDropperThenTheSecondToolsLaserNeedleAndSprayBottle()
+    {
+        using var play = new Play("SkinCancerGP2", 1);
+        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray");
+        for (var k = 1; k <= 4; k++) trace = play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
+        Assert.Contains("SuckerTick shown", trace);
+        trace = play.Run("call BeginDrag SprayTray", Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5");
+        Assert.Contains("ShowerTick shown", trace);
+        for (var k = 1; k <= 4; k++)
+            trace = play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
+                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 0.5");
+        Assert.Contains("DropperTick shown", trace);
+        Assert.Contains("LazerTray tag Untagged", trace);
+        play.Run("wait 1.5");
+        Assert.Equal(0f, Play.Object("SuckerSkinGP2").transform.localScale.x);
+        Assert.Equal(1f, Play.Object("SprayBottleSkinGP2").transform.localScale.x);
+        play.Run("call BeginDrag LazerTray");
+        for (var k = 1; k <= 6; k++) play.Run($"touch LazerDisease{k} LazerTool");
+        trace = play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
+        Assert.Contains("LazerTick shown", trace);
+        for (var k = 1; k <= 4; k++) trace = play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
+        Assert.Contains("NeedleTick shown", trace);
+        trace = play.Run(Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 4");
+        Assert.Contains("SprayBottleTick shown", trace);
+        Assert.Equal(120, Play.Coins);
+        play.NextScene("SkinCancerGP3");
+        Assert.Equal(6, StaticVariables.gamePlayNo);
+    }
+
+    [Fact]
+    public void IceGelAndBandageLeadToTheLastScreen()
+    {
+        using var play = new Play("SkinCancerGP3", 2);
+        var trace = play.Run("wait 1.2", Play.Drag("IceTray", "IceColl", "IceTool"), "wait 2.7");
+        Assert.Contains("IceTick shown", trace);
+        Assert.Contains("GelTray tag Untagged", trace);
+        trace = play.Run(Play.Drag("GelTray", "GelColl", "GelTool"), "wait 1.2", "call GelPastePress GelPaste", "wait 1.7");
+        Assert.Contains("GelPaste.0 shown", trace);
+        Assert.Contains("GelTick shown", trace);
+        Assert.Contains("BandageTray tag Untagged", trace);
+        trace = play.Run(Play.Drag("BandageTray", "BandageColl", "BandageTool"), "wait 1.5");
+        Assert.Contains("BandageTick shown", trace);
+        Assert.Equal(60, Play.Coins);
+        play.NextScene("LastGamePlay");
+    }
+
+    [Fact]
+    public void TheDropperDropsOnlyOnAnInjuryAndTheGelPressWorksOnce()
+    {
+        using var play = new Play("SkinCancerGP2", 1);
+        play.Run("wait 1.2", "call BeginDrag SuckerTray");
+        for (var k = 1; k <= 4; k++) play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
+        play.Run("call BeginDrag SprayTray",
+            Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5", "call BeginDrag DropperTray");
+        var trace = play.Run("call dropperPointerDown DropperTool", "wait 0.4");
+        Assert.DoesNotContain("sound dropperSound", trace);
+        trace = play.Run("touch DropperInjury1 DropperTool", "call dropperPointerDown DropperTool", "call dropperPointerDown DropperTool", "wait 0.4");
+        Assert.Single(Regex.Matches(trace, "sound dropperSound"));
+        Assert.Equal(0.8f, StaticVariables.redDirt1Alpha);
+
+        Assert.True(Player.Host.Start("SkinCancerGP3", 2));
+        play.Run("wait 1.2", Play.Drag("IceTray", "IceColl", "IceTool"), "wait 2.7", Play.Drag("GelTray", "GelColl", "GelTool"), "wait 1.2");
+        var coins = Play.Coins;
+        trace = play.Run("call GelPastePress GelPaste", "wait 0.5", "call GelPastePress GelPaste", "wait 2");
+        Assert.Single(Regex.Matches(trace, "TimerSound plays"));
+        Assert.Equal(coins + 20, Play.Coins);
+    }
+}
