@@ -131,7 +131,7 @@ namespace Player
                 return;
             }
             var t = o.transform;
-            Engine.Write($"{name}: {(o.activeInHierarchy ? "active" : "inactive")}, tag {o.tag}, at {t.localPosition}, scale {t.localScale}, parent {t.parent?.name ?? "-"}");
+            Engine.Write($"{name}: {(o.activeInHierarchy ? "active" : "inactive")}, tag {o.tag}, at {t.localPosition}, scale {t.localScale}, parent {t.parent?.name ?? "-"}, {t.childCount} children");
             foreach (var c in o.GetComponents<Component>())
                 Engine.Write($"  {c.GetType().Name}{Describe(c)}");
         }
@@ -142,6 +142,7 @@ namespace Player
             Text x => $" \"{x.text}\"",
             Button b => b.interactable ? " interactable" : " not interactable",
             UITweener u => $" {(u.enabled ? "playing" : "stopped")}",
+            SpriteMask m => $" with {m.parts.Count} parts",
             Behaviour b => b.enabled ? " on" : " off",
             _ => "",
         };

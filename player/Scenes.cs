@@ -40,7 +40,7 @@ namespace Player
 
         /// <summary>
         /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
-        /// (Image off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
+        /// (Image off), unseen (SpriteRenderer off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
         /// and "under PARENT: children". "X.i" names X's i-th child.
         /// </summary>
         static readonly Dictionary<string, string> StartState = new()
@@ -59,6 +59,15 @@ namespace Player
             ["SkinCancerGP2"] = "NotMove: SprayTray DropperTray LazerTray NeedleTray SprayBottleTray;"
                 + "off: stichCollider2 stichCollider3 stichCollider4; hidden: SuckerTick ShowerTick DropperTick LazerTick NeedleTick"
                 + " Needle1Tick SprayBottleTick Hint SuckerTool SprayTool DropperTool LazerTool SprayBottle CircleHint drop",
+            ["BrainTumorCancerGP1"] = Eyes + "NotMove: CottonTray InjectionTray CameraTray HairMachineTray; off: HairMachineMove;"
+                + "unseen: HairMachineMove; under movingInjectionGp1: movingInjection2; hidden: HairTick CottonTick InjectionTick"
+                + " CameraTick HandHint Cotton CottonInjury1 CottonInjury2 CameraTool movingInjectionGp1 Watch",
+            ["BrainTumorCancerGP2"] = "NotMove: SprayTray DropperTray;"
+                + "hidden: SuckerTick SprayTick DropperTick Hint SuckerTool SprayTool DropperTool drop",
+            ["BrainTumorCancerGP3"] = "NotMove: NeedleTray SprayBottleTray; off: stichCollider2 stichCollider3 stichCollider4;"
+                + "hidden: LazerTick NeedleTick SprayBottleTick Hint LazerTool SprayBottle CircleHint",
+            ["BrainTumorCancerGP4"] = Eyes + "NotMove: GelTray BandageTray;"
+                + "hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
             ["SkinCancerGP3"] = "NotMove: GelTray BandageTray; hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
         };
 
@@ -77,7 +86,9 @@ namespace Player
             foreach (var type in scripts) Fill((MonoBehaviour)controller.AddComponent(type));
             var fade = Object("FadeObject");
             fade.GetComponent<EasyTween>().AnimationEnd = () => controller.SendMessage(fadeEnd);
-            if (scene == "BrainTumorCancerGP1") Object("HairMachineMove").AddComponent<ToolMove>();
+            if (scene != "BrainTumorCancerGP1") return;
+            Object("HairMachineMove").AddComponent<ToolMove>();
+            Object("Bites").AddComponent<SpriteMask>();
         }
 
         static void Keep(string name, params Type[] components)
@@ -128,6 +139,7 @@ namespace Player
                     {
                         case "NotMove": o.tag = "NotMove"; break;
                         case "hidden": o.GetComponent<Image>().enabled = false; break;
+                        case "unseen": o.GetComponent<SpriteRenderer>().enabled = false; break;
                         case "off": o.GetComponent<BoxCollider2D>().enabled = false; break;
                         case "inactive": o.SetActive(false); break;
                         case "empty": o.GetComponent<Image>().fillAmount = 0; break;

@@ -93,6 +93,7 @@ public class StaticVariables : MonoBehaviour
 		TumorCancerDiseaseScale = 1f;
 		TumorLazerDiseaseCount = 0;
 		HairCollCount = 0;
+		HairMaskDone = false;
 
 		//Kidney Surgery Variables
 		knifeCollideWithCut = false;

@@ -22,6 +22,7 @@ public sealed class Play : IDisposable
     {
         foreach (var (field, value) in Initial) field.SetValue(null, value);
         PELDERIXAndroidInApp.AndroidInAppPurchases.TestPurchasesPay = false;
+        UnityEngine.Random.Source = new System.Random(1);
         PlayerPrefs.FilePath = prefs;
         foreach (var (key, value) in settings) PlayerPrefs.SetInt(key, value);
         Engine.Trace = trace;
