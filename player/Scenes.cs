@@ -41,7 +41,8 @@ namespace Player
         /// <summary>
         /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
         /// (Image off), unseen (SpriteRenderer off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
-        /// and "under PARENT: children". "X.i" names X's i-th child.
+        /// "under PARENT: children", and "field F: object" for a field that holds an object of another name.
+        /// "X.i" names X's i-th child.
         /// </summary>
         static readonly Dictionary<string, string> StartState = new()
         {
@@ -68,13 +69,24 @@ namespace Player
                 + "hidden: LazerTick NeedleTick SprayBottleTick Hint LazerTool SprayBottle CircleHint",
             ["BrainTumorCancerGP4"] = Eyes + "NotMove: GelTray BandageTray;"
                 + "hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
+            ["KidneyCancerGP1"] = Eyes + "NotMove: BloodPressureButton ThermometerButton XrayButton InjectionButton;"
+                + "field movingInjectionGp1: movingInjection; under movingInjection: movingInjection2;"
+                + "off: movingOxygen movingBpTool movingThermometer; hidden: OxygenTick BpTick ThermTick XrayTick InjectionTick"
+                + " HandHint movingOxygen movingBpTool movingThermometer movingXray movingInjection",
+            ["KidneyCancerGP2"] = "NotMove: KnifeButton ScissorButton CameraButton; off: ScissorCutColl2; empty: KnifeCut;"
+                + "hidden: ScissorButton1 CottonInjury2 Cotton1Tick KnifeTick ScissorTick CameraTick CottonMove knife Scissor1 Scissor2 CameraMove Watch",
+            ["KidneyCancerGP4"] = "NotMove: GelButton NeedleButton BandageButton; off: stichCollider2 stichCollider3 stichCollider4;"
+                + "hidden: CottonInjury2 GelPaste GelPaste.0 Watch HandHint Cotton2Tick GelTick Needle2Tick BandageTick CottonMove GelMove Needle BandageMove",
             ["SkinCancerGP3"] = "NotMove: GelTray BandageTray; hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
         };
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);
 
+        static readonly Dictionary<string, string> FieldObjects = new();
+
         public static void Setup(string scene)
         {
+            FieldObjects.Clear();
             Keep("SoundEffects", typeof(AudioSource), typeof(SoundEffectPlay), typeof(DontDestroy));
             Keep("BackgroundMusic", typeof(AudioSource), typeof(DontDestroy));
             Engine.Muted = true;
@@ -107,7 +119,7 @@ namespace Player
             if (script == null) return;
             foreach (var field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(script) == null))
             {
-                var name = field.Name;
+                var name = FieldObjects.GetValueOrDefault(field.Name, field.Name);
                 if (field.FieldType == typeof(GameObject)) field.SetValue(script, Object(name));
                 else if (field.FieldType == typeof(GameObject[]))
                     field.SetValue(script, Enumerable.Range(1, 4).Select(i => Inactive(Object(name + i))).ToArray());
@@ -131,6 +143,7 @@ namespace Player
             {
                 var parts = clause.Split(':');
                 var key = parts[0].Trim();
+                if (key.StartsWith("field ")) FieldObjects[key[6..]] = parts[1].Trim();
                 foreach (var name in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 {
                     var dot = name.LastIndexOf('.');
@@ -144,7 +157,7 @@ namespace Player
                         case "inactive": o.SetActive(false); break;
                         case "empty": o.GetComponent<Image>().fillAmount = 0; break;
                         case "locked": o.GetComponent<Button>().interactable = false; break;
-                        default: o.transform.SetParent(Object(key.Split(' ')[1]).transform); break;
+                        case var under when under.StartsWith("under "): o.transform.SetParent(Object(under[6..]).transform); break;
                     }
                 }
             }

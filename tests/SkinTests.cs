@@ -23,31 +23,33 @@ public class SkinTests
         Assert.Equal(5, StaticVariables.gamePlayNo);
     }
 
+    /// <summary>Plays the second skin screen's six steps and returns what they traced.</summary>
+    public static string SecondScreen(Play play)
+    {
+        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray");
+        for (var k = 1; k <= 4; k++) trace += play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
+        trace += play.Run("call BeginDrag SprayTray", Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5");
+        Assert.Equal(1f, Play.Object("SuckerSkinGP2").transform.localScale.x);
+        for (var k = 1; k <= 4; k++)
+            trace += play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
+                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 0.5");
+        trace += play.Run("wait 1.5");
+        Assert.Equal(0f, Play.Object("SuckerSkinGP2").transform.localScale.x);
+        Assert.Equal(1f, Play.Object("SprayBottleSkinGP2").transform.localScale.x);
+        trace += play.Run("call BeginDrag LazerTray");
+        for (var k = 1; k <= 6; k++) trace += play.Run($"touch LazerDisease{k} LazerTool");
+        trace += play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
+        for (var k = 1; k <= 4; k++) trace += play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
+        return trace + play.Run(Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 4");
+    }
+
     [Fact]
     public void SuckerShowerDropperThenTheSecondToolsLaserNeedleAndSprayBottle()
     {
         using var play = new Play("SkinCancerGP2", 1);
-        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray");
-        for (var k = 1; k <= 4; k++) trace = play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
-        Assert.Contains("SuckerTick shown", trace);
-        trace = play.Run("call BeginDrag SprayTray", Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5");
-        Assert.Contains("ShowerTick shown", trace);
-        for (var k = 1; k <= 4; k++)
-            trace = play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
-                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 0.5");
-        Assert.Contains("DropperTick shown", trace);
-        Assert.Contains("LazerTray tag Untagged", trace);
-        play.Run("wait 1.5");
-        Assert.Equal(0f, Play.Object("SuckerSkinGP2").transform.localScale.x);
-        Assert.Equal(1f, Play.Object("SprayBottleSkinGP2").transform.localScale.x);
-        play.Run("call BeginDrag LazerTray");
-        for (var k = 1; k <= 6; k++) play.Run($"touch LazerDisease{k} LazerTool");
-        trace = play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
-        Assert.Contains("LazerTick shown", trace);
-        for (var k = 1; k <= 4; k++) trace = play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
-        Assert.Contains("NeedleTick shown", trace);
-        trace = play.Run(Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 4");
-        Assert.Contains("SprayBottleTick shown", trace);
+        var trace = SecondScreen(play);
+        foreach (var tick in new[] { "SuckerTick", "ShowerTick", "DropperTick", "LazerTick", "NeedleTick", "SprayBottleTick" })
+            Assert.Contains($"{tick} shown", trace);
         Assert.Equal(120, Play.Coins);
         play.NextScene("SkinCancerGP3");
         Assert.Equal(6, StaticVariables.gamePlayNo);

@@ -54,7 +54,13 @@ namespace UnityEngine.UI
             }
         }
 
-        public float fillAmount { get; set; } = 1f;
+        float fill = 1f;
+
+        public float fillAmount
+        {
+            get => fill;
+            set => fill = System.Math.Clamp(value, 0f, 1f);
+        }
     }
 
     public sealed class Text : Graphic
