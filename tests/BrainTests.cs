@@ -40,15 +40,11 @@ public class BrainTests
     public void SuckerSprayAndDropperLeadToTheThirdScreen()
     {
         using var play = new Play("BrainTumorCancerGP2", 4);
-        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray");
-        for (var k = 1; k <= 3; k++) trace = play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
+        var trace = play.Run("wait 1.2", Play.Suckers(3));
         Assert.Contains("SuckerTick shown", trace);
-        play.Run("call BeginDrag SprayTray");
-        for (var k = 1; k <= 5; k++) trace = play.Run($"stay ShowerDirt{k} SprayTool 51", "wait 0.2");
+        trace = play.Run(Play.Showers);
         Assert.Contains("SprayTick shown", trace);
-        for (var k = 1; k <= 4; k++)
-            trace = play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
-                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 1.5");
+        trace = play.Run(Play.Droppers, "wait 1");
         Assert.Contains("DropperTick shown", trace);
         Assert.Equal(60, Play.Coins);
         play.NextScene("BrainTumorCancerGP3");
@@ -59,11 +55,9 @@ public class BrainTests
     public void LaserStitchesAndSprayBottleLeadToTheFourthScreen()
     {
         using var play = new Play("BrainTumorCancerGP3", 2);
-        play.Run("wait 1.2", "call BeginDrag LazerTray");
-        for (var k = 1; k <= 6; k++) play.Run($"touch LazerDisease{k} LazerTool");
-        var trace = play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
+        var trace = play.Run("wait 1.2", Play.Laser);
         Assert.Contains("LazerTick shown", trace);
-        for (var k = 1; k <= 4; k++) trace = play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
+        trace = play.Run(Play.Stitches);
         Assert.Contains("Stich sprite Mouth-Cancer/G-3/Stich/5", trace);
         Assert.Contains("NeedleTick shown", trace);
         trace = play.Run(Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 3.5");
@@ -77,10 +71,9 @@ public class BrainTests
     public void IceGelAndBandageLeadToTheLastScreen()
     {
         using var play = new Play("BrainTumorCancerGP4", 1);
-        var trace = play.Run("wait 1.2", Play.Drag("IceTray", "IceColl", "IceTool"), "wait 2.7");
+        var trace = play.Run("wait 1.2", Play.IceAndGel);
         Assert.Contains("Character1 active", trace);
         Assert.Contains("IceTick shown", trace);
-        trace = play.Run(Play.Drag("GelTray", "GelColl", "GelTool"), "wait 1.2", "call GelPastePress GelPaste", "wait 1.7");
         Assert.Contains("GelTick shown", trace);
         trace = play.Run(Play.Drag("BandageTray", "BandageColl", "BandageTool"), "wait 1.5");
         Assert.Contains("BandageTick shown", trace);

@@ -28,17 +28,13 @@ public class MouthTests
     public void SuckerSprayDropperAndCameraLeadToTheThirdScreen()
     {
         using var play = new Play("MouthCancerGP2", 3);
-        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray", "touch SuckerDirt1 SuckerTool", "wait 0.5",
-            "touch SuckerDirt2 SuckerTool", "wait 0.5", "touch SuckerDirt3 SuckerTool", "wait 0.5");
+        var trace = play.Run("wait 1.2", Play.Suckers(3));
         Assert.Contains("SuckerTick shown", trace);
         Assert.Contains("SprayTray tag Untagged", trace);
-        play.Run("call BeginDrag SprayTray");
-        for (var k = 1; k <= 5; k++) trace = play.Run($"stay ShowerDirt{k} SprayTool 51", "wait 0.2");
+        trace = play.Run(Play.Showers);
         Assert.Contains("ShowerTick shown", trace);
         Assert.Contains("DropperTray tag Untagged", trace);
-        for (var k = 1; k <= 4; k++)
-            trace = play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
-                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 0.5");
+        trace = play.Run(Play.Droppers);
         Assert.Contains("DropperTick shown", trace);
         Assert.Contains("CameraTray tag Untagged", trace);
         trace = play.Run(Play.Drag("CameraTray", "CameraInjury", "CameraTool"), "wait 1.5");
@@ -52,20 +48,15 @@ public class MouthTests
     public void LaserCottonNeedleAndBandageLeadToTheLastScreen()
     {
         using var play = new Play("MouthCancerGP3", 1);
-        play.Run("wait 1.2", "call BeginDrag LazerTray");
-        for (var k = 1; k <= 6; k++) play.Run($"touch LazerDisease{k} LazerTool");
-        var trace = play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
+        var trace = play.Run("wait 1.2", Play.Laser);
         Assert.Contains("LargeCancer hidden", trace);
         Assert.Contains("LazerTick shown", trace);
         Assert.Contains("CottonTray tag Untagged", trace);
         trace = play.Run("call BeginDrag CottonTray", Play.Times(20, "touch CottonInjury2 Cotton"), "wait 2.2");
         Assert.Contains("CottonTick shown", trace);
         Assert.Contains("NeedleTray tag Untagged", trace);
-        for (var k = 1; k <= 4; k++)
-        {
-            trace = play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
-            Assert.Contains($"Stich sprite Mouth-Cancer/G-3/Stich/{k + 1}", trace);
-        }
+        trace = play.Run(Play.Stitches);
+        for (var k = 2; k <= 5; k++) Assert.Contains($"Stich sprite Mouth-Cancer/G-3/Stich/{k}", trace);
         Assert.Contains("NeedleTick shown", trace);
         Assert.Contains("BandageTray tag Untagged", trace);
         trace = play.Run(Play.Drag("BandageTray", "Stich", "BandageTray"), "wait 3.5");

@@ -43,6 +43,29 @@ public sealed class Play : IDisposable
 
     public static string[] Times(int n, params string[] commands) => Enumerable.Repeat(commands, n).SelectMany(c => c).ToArray();
 
+    /// <summary>The commands made for each of the numbered spots 1 to count, in order.</summary>
+    public static string[] Each(int count, Func<int, string[]> commands) => Enumerable.Range(1, count).SelectMany(commands).ToArray();
+
+    public static string[] Suckers(int count) =>
+        new[] { "call BeginDrag SuckerTray" }.Concat(Each(count, k => new[] { $"touch SuckerDirt{k} SuckerTool", "wait 0.5" })).ToArray();
+
+    /// <summary>The five shower spots of mouth and brain screens, each rubbed clean.</summary>
+    public static readonly string[] Showers =
+        new[] { "call BeginDrag SprayTray" }.Concat(Each(5, k => new[] { $"stay ShowerDirt{k} SprayTool 51", "wait 0.2" })).ToArray();
+
+    public static readonly string[] Droppers = Each(4, k => Drag("DropperTray", $"DropperInjury{k}", "DropperTool")
+        .Concat(Times(5, "call dropperPointerDown DropperTool", "wait 0.35")).Append("wait 0.5").ToArray());
+
+    /// <summary>The six small pieces, then the large growth hit by hit.</summary>
+    public static readonly string[] Laser = new[] { "call BeginDrag LazerTray" }
+        .Concat(Each(6, k => new[] { $"touch LazerDisease{k} LazerTool" })).Concat(Times(8, "touch LargeCancer LazerTool", "wait 0.7")).ToArray();
+
+    public static readonly string[] Stitches = Each(4, k => Drag("NeedleTray", $"stichCollider{k}", "NeedleTray").Append("wait 1.1").ToArray());
+
+    /// <summary>Ice, then gel with its press, on the last skin and brain screens.</summary>
+    public static readonly string[] IceAndGel = Drag("IceTray", "IceColl", "IceTool").Append("wait 2.7")
+        .Concat(Drag("GelTray", "GelColl", "GelTool")).Concat(new[] { "wait 1.2", "call GelPastePress GelPaste", "wait 1.7" }).ToArray();
+
     public static int Coins => PlayerPrefs.GetInt("TotalCoins");
 
     /// <summary>The level-up popup is up and its Next leads through the fade to the next scene.</summary>

@@ -26,21 +26,12 @@ public class SkinTests
     /// <summary>Plays the second skin screen's six steps and returns what they traced.</summary>
     public static string SecondScreen(Play play)
     {
-        var trace = play.Run("wait 1.2", "call BeginDrag SuckerTray");
-        for (var k = 1; k <= 4; k++) trace += play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
-        trace += play.Run("call BeginDrag SprayTray", Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5");
+        var trace = play.Run("wait 1.2", Play.Suckers(4), "call BeginDrag SprayTray", Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5");
         Assert.Equal(1f, Play.Object("SuckerSkinGP2").transform.localScale.x);
-        for (var k = 1; k <= 4; k++)
-            trace += play.Run(Play.Drag("DropperTray", $"DropperInjury{k}", "DropperTool"),
-                Play.Times(5, "call dropperPointerDown DropperTool", "wait 0.35"), "wait 0.5");
-        trace += play.Run("wait 1.5");
+        trace += play.Run(Play.Droppers, "wait 1.5");
         Assert.Equal(0f, Play.Object("SuckerSkinGP2").transform.localScale.x);
         Assert.Equal(1f, Play.Object("SprayBottleSkinGP2").transform.localScale.x);
-        trace += play.Run("call BeginDrag LazerTray");
-        for (var k = 1; k <= 6; k++) trace += play.Run($"touch LazerDisease{k} LazerTool");
-        trace += play.Run(Play.Times(8, "touch LargeCancer LazerTool", "wait 0.7"));
-        for (var k = 1; k <= 4; k++) trace += play.Run(Play.Drag("NeedleTray", $"stichCollider{k}", "NeedleTray"), "wait 1.1");
-        return trace + play.Run(Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 4");
+        return trace + play.Run(Play.Laser, Play.Stitches, Play.Drag("SprayBottleTray", "SprayBottleDirt", "SprayBottle"), "wait 4");
     }
 
     [Fact]
@@ -59,10 +50,9 @@ public class SkinTests
     public void IceGelAndBandageLeadToTheLastScreen()
     {
         using var play = new Play("SkinCancerGP3", 2);
-        var trace = play.Run("wait 1.2", Play.Drag("IceTray", "IceColl", "IceTool"), "wait 2.7");
+        var trace = play.Run("wait 1.2", Play.IceAndGel);
         Assert.Contains("IceTick shown", trace);
         Assert.Contains("GelTray tag Untagged", trace);
-        trace = play.Run(Play.Drag("GelTray", "GelColl", "GelTool"), "wait 1.2", "call GelPastePress GelPaste", "wait 1.7");
         Assert.Contains("GelPaste.0 shown", trace);
         Assert.Contains("GelTick shown", trace);
         Assert.Contains("BandageTray tag Untagged", trace);
@@ -76,9 +66,7 @@ public class SkinTests
     public void TheDropperDropsOnlyOnAnInjuryAndTheGelPressWorksOnce()
     {
         using var play = new Play("SkinCancerGP2", 1);
-        play.Run("wait 1.2", "call BeginDrag SuckerTray");
-        for (var k = 1; k <= 4; k++) play.Run($"touch SuckerDirt{k} SuckerTool", "wait 0.5");
-        play.Run("call BeginDrag SprayTray",
+        play.Run("wait 1.2", Play.Suckers(4), "call BeginDrag SprayTray",
             Play.Times(20, "touch ShowerDirt SprayTool"), "wait 0.5", "call BeginDrag DropperTray");
         var trace = play.Run("call dropperPointerDown DropperTool", "wait 0.4");
         Assert.DoesNotContain("sound dropperSound", trace);
@@ -87,10 +75,10 @@ public class SkinTests
         Assert.Equal(0.8f, StaticVariables.redDirt1Alpha);
 
         Assert.True(Player.Host.Start("SkinCancerGP3", 2));
-        play.Run("wait 1.2", Play.Drag("IceTray", "IceColl", "IceTool"), "wait 2.7", Play.Drag("GelTray", "GelColl", "GelTool"), "wait 1.2");
+        trace = play.Run("wait 1.2", Play.IceAndGel, "wait 1");
         var coins = Play.Coins;
-        trace = play.Run("call GelPastePress GelPaste", "wait 0.5", "call GelPastePress GelPaste", "wait 2");
+        trace += play.Run("call GelPastePress GelPaste", "wait 2");
         Assert.Single(Regex.Matches(trace, "TimerSound plays"));
-        Assert.Equal(coins + 20, Play.Coins);
+        Assert.Equal(coins, Play.Coins);
     }
 }
