@@ -37,12 +37,14 @@ namespace Player
 
         const string Eyes = "hidden: Character1.0 Character2.0 Character3.0 Character4.0;";
         const string Panels = "hidden: CoinsPanel NextButtonFinal;";
+        const string IceGelBandage = "NotMove: GelTray BandageTray;"
+            + "hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch";
 
         /// <summary>
         /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
-        /// (Image off), unseen (SpriteRenderer off), off (collider off), inactive, empty (fill 0), locked (button not interactable),
-        /// "under PARENT: children", and "field F: object" for a field that holds an object of another name.
-        /// "X.i" names X's i-th child.
+        /// (Image off), unseen (SpriteRenderer off), off (collider off), empty (fill 0),
+        /// locked (button not interactable), "under PARENT: children", and "field F: object" for a
+        /// field that holds an object of another name. "X.i" names X's i-th child.
         /// </summary>
         static readonly Dictionary<string, string> StartState = new()
         {
@@ -60,6 +62,7 @@ namespace Player
             ["SkinCancerGP2"] = "NotMove: SprayTray DropperTray LazerTray NeedleTray SprayBottleTray;"
                 + "off: stichCollider2 stichCollider3 stichCollider4; hidden: SuckerTick ShowerTick DropperTick LazerTick NeedleTick"
                 + " Needle1Tick SprayBottleTick Hint SuckerTool SprayTool DropperTool LazerTool SprayBottle CircleHint drop",
+            ["SkinCancerGP3"] = IceGelBandage,
             ["BrainTumorCancerGP1"] = Eyes + "NotMove: CottonTray InjectionTray CameraTray HairMachineTray; off: HairMachineMove;"
                 + "unseen: HairMachineMove; under movingInjectionGp1: movingInjection2; hidden: HairTick CottonTick InjectionTick"
                 + " CameraTick HandHint Cotton CottonInjury1 CottonInjury2 CameraTool movingInjectionGp1 Watch",
@@ -67,8 +70,7 @@ namespace Player
                 + "hidden: SuckerTick SprayTick DropperTick Hint SuckerTool SprayTool DropperTool drop",
             ["BrainTumorCancerGP3"] = "NotMove: NeedleTray SprayBottleTray; off: stichCollider2 stichCollider3 stichCollider4;"
                 + "hidden: LazerTick NeedleTick SprayBottleTick Hint LazerTool SprayBottle CircleHint",
-            ["BrainTumorCancerGP4"] = Eyes + "NotMove: GelTray BandageTray;"
-                + "hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
+            ["BrainTumorCancerGP4"] = Eyes + IceGelBandage,
             ["KidneyCancerGP1"] = Eyes + "NotMove: BloodPressureButton ThermometerButton XrayButton InjectionButton;"
                 + "field movingInjectionGp1: movingInjection; under movingInjection: movingInjection2;"
                 + "off: movingOxygen movingBpTool movingThermometer; hidden: OxygenTick BpTick ThermTick XrayTick InjectionTick"
@@ -77,7 +79,6 @@ namespace Player
                 + "hidden: ScissorButton1 CottonInjury2 Cotton1Tick KnifeTick ScissorTick CameraTick CottonMove knife Scissor1 Scissor2 CameraMove Watch",
             ["KidneyCancerGP4"] = "NotMove: GelButton NeedleButton BandageButton; off: stichCollider2 stichCollider3 stichCollider4;"
                 + "hidden: CottonInjury2 GelPaste GelPaste.0 Watch HandHint Cotton2Tick GelTick Needle2Tick BandageTick CottonMove GelMove Needle BandageMove",
-            ["SkinCancerGP3"] = "NotMove: GelTray BandageTray; hidden: IceTick GelTick BandageTick HandHint IceTool GelTool BandageTool GelPaste GelPaste.0 Watch",
         };
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);
@@ -154,7 +155,6 @@ namespace Player
                         case "hidden": o.GetComponent<Image>().enabled = false; break;
                         case "unseen": o.GetComponent<SpriteRenderer>().enabled = false; break;
                         case "off": o.GetComponent<BoxCollider2D>().enabled = false; break;
-                        case "inactive": o.SetActive(false); break;
                         case "empty": o.GetComponent<Image>().fillAmount = 0; break;
                         case "locked": o.GetComponent<Button>().interactable = false; break;
                         case var under when under.StartsWith("under "): o.transform.SetParent(Object(under[6..]).transform); break;

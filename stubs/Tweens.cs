@@ -14,7 +14,7 @@ public class EventDelegate
 public abstract class UITweener : MonoBehaviour
 {
     public enum Style { Once, Loop, PingPong }
-    public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
+    public enum Method { Linear, BounceIn }
 
     public float duration = 1f;
     public float delay;
@@ -55,21 +55,11 @@ public abstract class UITweener : MonoBehaviour
         }
         var done = style == Style.Once && (factor >= 1f || factor <= 0f);
         factor = Math.Clamp(factor, 0f, 1f);
-        Sample(Ease(factor));
+        Sample(method == Method.BounceIn ? 1f - Bounce(1f - factor) : factor);
         if (!done) return;
         enabled = false;
         foreach (var callback in onFinished.ToArray()) callback();
     }
-
-    float Ease(float t) => method switch
-    {
-        Method.EaseIn => t * t,
-        Method.EaseOut => 1f - (1f - t) * (1f - t),
-        Method.EaseInOut => t < 0.5f ? 2f * t * t : 1f - 2f * (1f - t) * (1f - t),
-        Method.BounceIn => 1f - Bounce(1f - t),
-        Method.BounceOut => Bounce(t),
-        _ => t,
-    };
 
     static float Bounce(float t)
     {

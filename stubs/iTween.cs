@@ -30,8 +30,7 @@ public class iTween : MonoBehaviour
     {
         var t = target.transform;
         var end = t.localScale;
-        if (args.ContainsKey("x")) end.x = Convert.ToSingle(args["x"]);
-        if (args.ContainsKey("y")) end.y = Convert.ToSingle(args["y"]);
+        end.x = Convert.ToSingle(args["x"]);
         Begin(target, args, end, t.localScale, v => t.localScale = v);
     }
 

@@ -214,25 +214,23 @@ namespace UnityEngine
         {
             public MonoBehaviour owner;
             public IEnumerator body;
-            public string name;
             public double resumeAt;
         }
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator body, string name)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator body)
         {
             if (!owner.gameObject.activeInHierarchy)
             {
-                Error($"coroutine {name} not started: '{owner.name}' is inactive");
+                Error($"coroutine of {owner.GetType().Name} not started: '{owner.name}' is inactive");
                 return null;
             }
-            var r = new Routine { owner = owner, body = body, name = name };
+            var r = new Routine { owner = owner, body = body };
             routines.Add(r);
             Advance(r);
             return new Coroutine();
         }
 
-        internal static void StopRoutines(MonoBehaviour owner, string name) =>
-            routines.RemoveAll(r => r.owner == owner && (name == null || r.name == name));
+        internal static void StopRoutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
 
         static void Advance(Routine r)
         {

@@ -197,7 +197,7 @@ namespace UnityEngine
             Engine.Call(this, "Awake");
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine) => Engine.Start(this, routine, null);
+        public Coroutine StartCoroutine(IEnumerator routine) => Engine.Start(this, routine);
 
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
 
@@ -210,19 +210,15 @@ namespace UnityEngine
                 return null;
             }
             var body = (IEnumerator)m.Invoke(this, value == null ? null : new[] { value });
-            return Engine.Start(this, body, methodName);
+            return Engine.Start(this, body);
         }
 
-        public void StopCoroutine(string methodName) => Engine.StopRoutines(this, methodName);
-
-        public void StopAllCoroutines() => Engine.StopRoutines(this, null);
+        public void StopAllCoroutines() => Engine.StopRoutines(this);
 
         public void Invoke(string methodName, float time) => Engine.Schedule(this, methodName, time, -1);
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Engine.Schedule(this, methodName, time, repeatRate);
-
-        public void CancelInvoke() => Engine.Cancel(this, null);
 
         public void CancelInvoke(string methodName) => Engine.Cancel(this, methodName);
 

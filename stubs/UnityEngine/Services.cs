@@ -106,11 +106,9 @@ namespace UnityEngine
 
     public sealed class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
+        public void Play() => Engine.Write($"{name} particles play");
 
-        public void Play() { isPlaying = true; Engine.Write($"{name} particles play"); }
-
-        public void Stop() { isPlaying = false; Engine.Write($"{name} particles stop"); }
+        public void Stop() => Engine.Write($"{name} particles stop");
     }
 
     public sealed class SpriteRenderer : Behaviour

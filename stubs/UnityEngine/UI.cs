@@ -6,23 +6,14 @@ namespace UnityEngine.UI
 {
     public abstract class Graphic : MonoBehaviour
     {
-        IEnumerator fade;
-
         /// <summary>The alpha the canvas draws the graphic with.</summary>
         public float alpha { get; private set; } = 1f;
 
         public void CrossFadeAlpha(float target, float duration, bool ignoreTimeScale)
         {
-            if (fade != null) StopFade();
+            StopAllCoroutines();
             if (duration <= 0 || !gameObject.activeInHierarchy) { alpha = target; return; }
-            fade = Fade(alpha, target, duration);
-            StartCoroutine(fade);
-        }
-
-        void StopFade()
-        {
-            Engine.StopRoutines(this, null);
-            fade = null;
+            StartCoroutine(Fade(alpha, target, duration));
         }
 
         IEnumerator Fade(float start, float target, float duration)
@@ -33,7 +24,6 @@ namespace UnityEngine.UI
                 yield return null;
             }
             alpha = target;
-            fade = null;
         }
 
         internal override void OnEnabledChanged() => Engine.Write($"{name} {(enabled ? "shown" : "hidden")}");
