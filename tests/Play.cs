@@ -71,6 +71,7 @@ public sealed class Play : IDisposable
     /// <summary>The level-up popup is up and its Next leads through the fade to the next scene.</summary>
     public void NextScene(string scene)
     {
+        Assert.Equal(0, Engine.ErrorCount);
         var popup = Object("LevelUpPopup").GetComponent<TweenScale>();
         Assert.Equal(UITweener.Method.BounceIn, popup.method);
         Run("call NextSceneLoad", "wait 1.1");

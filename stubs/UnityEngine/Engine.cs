@@ -15,7 +15,7 @@ namespace UnityEngine
     {
         public const double FrameTime = 1.0 / 60.0;
         public static double Now { get; private set; }
-        public static long FrameCount { get; private set; }
+        static long frames;
         public static TextWriter Trace = Console.Out;
         public static TextWriter Log = Console.Error;
         public static int ErrorCount { get; private set; }
@@ -38,7 +38,7 @@ namespace UnityEngine
             foreach (var o in Objects) o.destroyed = true;
             Objects.Clear(); NamesHeld.Clear(); routines.Clear(); invokes.Clear(); destroys.Clear();
             Canvas = null; pendingScene = null; LoadedScene = "";
-            Now = 0; FrameCount = 0; ErrorCount = 0;
+            Now = 0; frames = 0; ErrorCount = 0;
             Input.mousePosition = Vector3.zero;
         }
 
@@ -78,7 +78,7 @@ namespace UnityEngine
         internal static void RequestLoad(string name)
         {
             if (!SceneExists(name))
-                Error($"Scene '{name}' couldn't be loaded because it has not been added to the build settings");
+                Error($"scene {name} is not in the build");
             else
                 pendingScene = name;
         }
@@ -92,8 +92,8 @@ namespace UnityEngine
 
         public static void Step()
         {
-            FrameCount++;
-            Now = FrameCount * FrameTime;
+            frames++;
+            Now = frames * FrameTime;
             Time.deltaTime = (float)FrameTime;
             StartPending();
             foreach (var b in Behaviours().ToList())
@@ -210,7 +210,7 @@ namespace UnityEngine
 
         // ---- coroutines ----
 
-        internal sealed class Routine
+        sealed class Routine
         {
             public MonoBehaviour owner;
             public IEnumerator body;
@@ -259,13 +259,13 @@ namespace UnityEngine
         {
             if (Method(owner.GetType(), method, 0) == null)
             {
-                Error($"Trying to Invoke method: {owner.GetType().Name}.{method} couldn't be called.");
+                Error($"Invoke: {owner.GetType().Name} has no method {method}");
                 return;
             }
             invokes.Add(new Invocation { owner = owner, method = method, at = Now + Math.Max(delay, 0.0001), rate = rate });
         }
 
         internal static void Cancel(MonoBehaviour owner, string method) =>
-            invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
+            invokes.RemoveAll(i => i.owner == owner && i.method == method);
     }
 }

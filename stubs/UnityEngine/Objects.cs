@@ -62,6 +62,7 @@ namespace UnityEngine
             get => base.name;
             set { base.name = value; Engine.NamesHeld.Add(value); }
         }
+
         public bool activeSelf => active;
         public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -106,7 +107,7 @@ namespace UnityEngine
             if (typeof(Transform).IsAssignableFrom(typeof(T))) return transform as T;
             var c = components.OfType<T>().FirstOrDefault();
             if (c != null || typeof(T).IsAbstract || held.Any(t => typeof(T).IsAssignableFrom(t))) return c;
-            c = (T)Attach((T)Activator.CreateInstance(typeof(T), true));
+            c = AddComponent<T>();
             c.OnBlank();
             return c;
         }
