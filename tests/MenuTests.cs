@@ -24,6 +24,19 @@ public class MenuTests
     }
 
     [Fact]
+    public void ThePlayerReportsWhatItCannotDoAndGoesOn()
+    {
+        using var play = new Play();
+        Assert.False(Player.Host.Start("LastScreen"));
+        Assert.True(Player.Host.Start("MainMenu"));
+        var trace = play.Run("jump", "call Fly", "wait soon", "wait 0.1", "call PlayButtonPress", "wait 1.1");
+        Assert.Contains("error: unknown command jump", trace);
+        Assert.Contains("error: no script here has a method Fly", trace);
+        Assert.Contains("error: wait: not a number", trace);
+        Assert.Equal("SelectionScene", Engine.LoadedScene);
+    }
+
+    [Fact]
     public void TheMainMenuBlinksItsLightAndShowsOneInterstitial()
     {
         using var play = new Play();
