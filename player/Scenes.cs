@@ -43,8 +43,7 @@ namespace Player
         /// <summary>
         /// Start state the scripts rely on, as "state: names; ...": NotMove (a locked tray), hidden
         /// (Image off), unseen (SpriteRenderer off), off (collider off), empty (fill 0),
-        /// locked (button not interactable), "under PARENT: children", and "field F: object" for a
-        /// field that holds an object of another name. "X.i" names X's i-th child.
+        /// locked (button not interactable) and "under PARENT: children". "X.i" names X's i-th child.
         /// </summary>
         static readonly Dictionary<string, string> StartState = new()
         {
@@ -72,7 +71,7 @@ namespace Player
                 + "hidden: LazerTick NeedleTick SprayBottleTick Hint LazerTool SprayBottle CircleHint",
             ["BrainTumorCancerGP4"] = Eyes + IceGelBandage,
             ["KidneyCancerGP1"] = Eyes + "NotMove: BloodPressureButton ThermometerButton XrayButton InjectionButton;"
-                + "field movingInjectionGp1: movingInjection; under movingInjection: movingInjection2;"
+                + "under movingInjectionGp1: movingInjection; under movingInjection: movingInjection2;"
                 + "off: movingOxygen movingBpTool movingThermometer; hidden: OxygenTick BpTick ThermTick XrayTick InjectionTick"
                 + " HandHint movingOxygen movingBpTool movingThermometer movingXray movingInjection",
             ["KidneyCancerGP2"] = "NotMove: KnifeButton ScissorButton CameraButton; off: ScissorCutColl2; empty: KnifeCut;"
@@ -83,11 +82,8 @@ namespace Player
 
         public static bool Known(string scene) => Controllers.ContainsKey(scene) || GamePlayNo.ContainsKey(scene);
 
-        static readonly Dictionary<string, string> FieldObjects = new();
-
         public static void Setup(string scene)
         {
-            FieldObjects.Clear();
             Keep("SoundEffects", typeof(AudioSource), typeof(SoundEffectPlay), typeof(DontDestroy));
             Keep("BackgroundMusic", typeof(AudioSource), typeof(DontDestroy));
             Engine.Muted = true;
@@ -120,12 +116,11 @@ namespace Player
             if (script == null) return;
             foreach (var field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(script) == null))
             {
-                var name = FieldObjects.GetValueOrDefault(field.Name, field.Name);
-                if (field.FieldType == typeof(GameObject)) field.SetValue(script, Object(name));
+                if (field.FieldType == typeof(GameObject)) field.SetValue(script, Object(field.Name));
                 else if (field.FieldType == typeof(GameObject[]))
-                    field.SetValue(script, Enumerable.Range(1, 4).Select(i => Inactive(Object(name + i))).ToArray());
-                else if (field.FieldType == typeof(AudioClip)) field.SetValue(script, new AudioClip { name = name });
-                else if (field.FieldType == typeof(Sprite)) field.SetValue(script, new Sprite { name = name });
+                    field.SetValue(script, Enumerable.Range(1, 4).Select(i => Inactive(Object(field.Name + i))).ToArray());
+                else if (field.FieldType == typeof(AudioClip)) field.SetValue(script, new AudioClip { name = field.Name });
+                else if (field.FieldType == typeof(Sprite)) field.SetValue(script, new Sprite { name = field.Name });
             }
         }
 
@@ -144,7 +139,6 @@ namespace Player
             {
                 var parts = clause.Split(':');
                 var key = parts[0].Trim();
-                if (key.StartsWith("field ")) FieldObjects[key[6..]] = parts[1].Trim();
                 foreach (var name in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 {
                     var dot = name.LastIndexOf('.');

@@ -1222,9 +1222,9 @@ public class TouchTools : MonoBehaviour
         }
         else if (obj.name == "movingInjection")
         {
-            // This deactivates the object itself. BeginDrag reactivates movingInjectionGp1 before
-            // it looks this object up by name.
-            obj.SetActive(false);
+            // This deactivates the group the injection sits under, which BeginDrag reactivates
+            // before it looks this object up by name.
+            movingInjectionGp1.SetActive(false);
             GameObject.Find("InjectionButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("Kidney-cancer/G-1/button-injection");
             StartCoroutine("ButtonViberation", GameObject.Find("InjectionButton").gameObject);
         }

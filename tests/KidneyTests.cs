@@ -24,7 +24,6 @@ public class KidneyTests
         trace = play.Run("call BeginDrag InjectionButton", "call EndDrag InjectionButton", "wait 0.3",
             Play.Drag("InjectionButton", "InjectionColl", "movingInjection2"),
             Play.Times(14, "call injectionFillingDrag SyringeHandle"), "wait 2");
-        Assert.True(trace.IndexOf("movingInjection inactive") < trace.IndexOf("movingInjection active"));
         Assert.Contains("InjectionTick shown", trace);
         Assert.Equal(100, Play.Coins);
         play.NextScene("KidneyCancerGP2");
