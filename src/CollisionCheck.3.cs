@@ -362,10 +362,14 @@ public partial class CollisionCheck : MonoBehaviour
 
     IEnumerator ShowerTreatment(GameObject image)
     {
+        // The counts are read before the wait, so only the spot that made a count five ends the
+        // step, even when another spot was cleaned within the wait.
+        int mouthCount = StaticVariables.MouthShowerDirtCountGP2;
+        int tumorCount = StaticVariables.TumorShowerDirtCountGP3;
         yield return new WaitForSeconds(0.1f);
         // This checks both the counter and the mode, so a count left over from the other mode
         // cannot end this step.
-        if (StaticVariables.MouthShowerDirtCountGP2 == 5 && StaticVariables.gamePlayNo == 2)
+        if (mouthCount == 5 && StaticVariables.gamePlayNo == 2)
         {
             // Tagging the spray tray NotMove locks the finished tool, and untagging the dropper
             // tray opens the next tool. Other tool pairs below follow the same rule.
@@ -384,7 +388,7 @@ public partial class CollisionCheck : MonoBehaviour
             GameObject.Find("Hint").GetComponent<Image>().enabled = false;
             StartCoroutine("moveBackTool", image.gameObject);
         }
-        else if (StaticVariables.TumorShowerDirtCountGP3 == 5 && StaticVariables.gamePlayNo == 8)
+        else if (tumorCount == 5 && StaticVariables.gamePlayNo == 8)
         {
             if (GameObject.Find("ShowerSound").GetComponent<AudioSource>().isPlaying)
             {
@@ -469,12 +473,17 @@ public partial class CollisionCheck : MonoBehaviour
 
     IEnumerator CancerLazerFinish(GameObject image)
     {
+        // The counts are read before the wait, so only the hit that made a count seven ends the
+        // step, even when another piece was hit in the same frame.
+        int mouthCount = StaticVariables.MouthLazerDiseaseCount;
+        int skinCount = StaticVariables.SkinLazerDiseaseCount;
+        int tumorCount = StaticVariables.TumorLazerDiseaseCount;
         // Waiting zero seconds still puts off the count checks until the next frame.
         yield return new WaitForSeconds(0f);
         // Seven lazer spots end each lazer step. The mode number picks which counter is read and
         // which tray opens next: the cotton tray after the mouth step, and the needle tray after
         // the skin and tumor steps.
-        if (StaticVariables.MouthLazerDiseaseCount == 7 && StaticVariables.gamePlayNo == 3)
+        if (mouthCount == 7 && StaticVariables.gamePlayNo == 3)
         {
             yield return new WaitForSeconds(0.2f);
             GameObject.Find("LazerTray").tag = "NotMove";
@@ -486,7 +495,7 @@ public partial class CollisionCheck : MonoBehaviour
             // is never used.
             StartCoroutine("moveBackTool", GameObject.Find("LazerTool"));
         }
-        else if (StaticVariables.SkinLazerDiseaseCount == 7 && StaticVariables.gamePlayNo == 5)
+        else if (skinCount == 7 && StaticVariables.gamePlayNo == 5)
         {
             yield return new WaitForSeconds(0.2f);
             GameObject.Find("LazerTray").tag = "NotMove";
@@ -496,7 +505,7 @@ public partial class CollisionCheck : MonoBehaviour
             GameObject.Find("Hint").GetComponent<Image>().enabled = false;
             StartCoroutine("moveBackTool", GameObject.Find("LazerTool"));
         }
-        else if (StaticVariables.TumorLazerDiseaseCount == 7 && StaticVariables.gamePlayNo == 9)
+        else if (tumorCount == 7 && StaticVariables.gamePlayNo == 9)
         {
             yield return new WaitForSeconds(0.2f);
             GameObject.Find("LazerTray").tag = "NotMove";

@@ -184,6 +184,10 @@ public partial class CollisionCheck : MonoBehaviour
     /// </summary>
     IEnumerator ScaleOutSuckerDirt(GameObject image)
     {
+        // The counts are read before the waits, so only the spot that made a count complete ends
+        // the step, even when another spot was cleaned within the waits.
+        int mouthCount = StaticVariables.MouthSuckerDirtCountGP2;
+        int tumorCount = StaticVariables.TumorSuckerDirtCountGP;
         yield return new WaitForSeconds(0.2f);
         print("Sucker Scale" + image.name);
         image.AddComponent<TweenScale>();
@@ -204,7 +208,7 @@ public partial class CollisionCheck : MonoBehaviour
         // and 4 for gameplay 5.
         if (StaticVariables.gamePlayNo == 2)
         {
-            if (StaticVariables.MouthSuckerDirtCountGP2 == 3)
+            if (mouthCount == 3)
             {
                 // NotMove locks the sucker tray, and untagging the next tray makes that tool the
                 // one that can be used next.
@@ -247,7 +251,7 @@ public partial class CollisionCheck : MonoBehaviour
         }
         else if (StaticVariables.gamePlayNo == 8)
         {
-            if (StaticVariables.TumorSuckerDirtCountGP == 3)
+            if (tumorCount == 3)
             {
                 GameObject.Find("SuckerTray").tag = "NotMove";
                 GameObject.Find("SprayTray").tag = "Untagged";

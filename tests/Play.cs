@@ -46,19 +46,23 @@ public sealed class Play : IDisposable
     /// <summary>The commands made for each of the numbered spots 1 to count, in order.</summary>
     public static string[] Each(int count, Func<int, string[]> commands) => Enumerable.Range(1, count).SelectMany(commands).ToArray();
 
-    public static string[] Suckers(int count) =>
-        new[] { "call BeginDrag SuckerTray" }.Concat(Each(count, k => new[] { $"touch SuckerDirt{k} SuckerTool", "wait 0.5" })).ToArray();
+    /// <summary>The sucker on each spot in turn, the last two a moment apart.</summary>
+    public static string[] Suckers(int count) => new[] { "call BeginDrag SuckerTray" }
+        .Concat(Each(count, k => new[] { $"touch SuckerDirt{k} SuckerTool", k == count - 1 ? "wait 0.1" : "wait 0.5" })).ToArray();
 
-    /// <summary>The five shower spots of mouth and brain screens, each rubbed clean.</summary>
-    public static readonly string[] Showers =
-        new[] { "call BeginDrag SprayTray" }.Concat(Each(5, k => new[] { $"stay ShowerDirt{k} SprayTool 51", "wait 0.2" })).ToArray();
+    /// <summary>The five shower spots of mouth and brain screens rubbed clean, the last two in the same moment.</summary>
+    public static readonly string[] Showers = new[] { "call BeginDrag SprayTray" }
+        .Concat(Each(3, k => new[] { $"stay ShowerDirt{k} SprayTool 51", "wait 0.2" }))
+        .Concat(new[] { "stay ShowerDirt4 SprayTool 49", "stay ShowerDirt5 SprayTool 49" })
+        .Concat(Times(2, "stay ShowerDirt4 SprayTool", "stay ShowerDirt5 SprayTool")).Append("wait 0.5").ToArray();
 
     public static readonly string[] Droppers = Each(4, k => Drag("DropperTray", $"DropperInjury{k}", "DropperTool")
         .Concat(Times(5, "call dropperPointerDown DropperTool", "wait 0.35")).Append("wait 0.5").ToArray());
 
-    /// <summary>The six small pieces, then the large growth hit by hit.</summary>
+    /// <summary>Five small pieces, then the large growth hit by hit, the last hit with the sixth piece.</summary>
     public static readonly string[] Laser = new[] { "call BeginDrag LazerTray" }
-        .Concat(Each(6, k => new[] { $"touch LazerDisease{k} LazerTool" })).Concat(Times(8, "touch LargeCancer LazerTool", "wait 0.7")).ToArray();
+        .Concat(Each(5, k => new[] { $"touch LazerDisease{k} LazerTool" })).Concat(Times(7, "touch LargeCancer LazerTool", "wait 0.7"))
+        .Concat(new[] { "touch LargeCancer LazerTool", "touch LazerDisease6 LazerTool", "wait 0.7" }).ToArray();
 
     public static readonly string[] Stitches = Each(4, k => Drag("NeedleTray", $"stichCollider{k}", "NeedleTray").Append("wait 1.1").ToArray());
 
