@@ -116,11 +116,11 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 				GameObject.Find ("Play").AddComponent<TweenScale> ();
 				GameObject.Find ("Play").GetComponent<TweenScale> ().from = new Vector2 (1.2f, 1.2f);
 				GameObject.Find ("Play").GetComponent<TweenScale> ().to = new Vector2 (1f, 1f);
-				GameObject.Find ("Play").GetComponent<TweenScale> ().duration = 0.15f;
+				GameObject.Find ("Play").GetComponent<TweenScale> ().duration = 0.03f;
 				GameObject.Find ("Play").GetComponent<TweenScale> ().enabled = true;
 				
-				// The wait is 0.03 s while the tween runs 0.15 s. The component is destroyed after
-				// roughly a fifth of the tween, so the button may not reach scale 1.
+				// The 0.03 s settle ends with the wait, as the ambulance's does, so the button
+				// reaches scale 1 before the component is removed.
 				yield return new WaitForSeconds (0.03f);
 				
 				Destroy (GameObject.Find ("Play").GetComponent<TweenScale> ());

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class SoundEffectPlay : MonoBehaviour
@@ -32,8 +33,15 @@ public class SoundEffectPlay : MonoBehaviour
 
 	public void audioClipSound (int   no,	 float delay)
 	{
+		StartCoroutine (playAfterDelay (no, delay));
+	}
+
+	// Each request keeps its own number through the delay, so a later request cannot change it.
+	IEnumerator playAfterDelay (int no, float delay)
+	{
+		yield return new WaitForSeconds (delay);
 		number = no;
-		Invoke ("audioplaysound", delay);
+		audioplaysound ();
 	}
 
 	public void audioplaysound ()

@@ -1590,7 +1590,7 @@ public class TouchTools : MonoBehaviour
             }
             else if (StaticVariables.gamePlayNo == 5)
             { 
-                iTween.MoveTo(GameObject.Find("DropperTool"), iTween.Hash("position", new Vector3(98f, -455f, 0f), "time", .5f, "islocal", true));
+                iTween.MoveTo(GameObject.Find("DropperTool"), iTween.Hash("position", new Vector3(204f, -463f, 0f), "time", .5f, "islocal", true));
                 if (StaticVariables.redDirt1Alpha <= 0.2f && StaticVariables.redDirt2Alpha <= 0.2f && StaticVariables.redDirt3Alpha <= 0.2f && StaticVariables.redDirt4Alpha <= 0.2f)
                 {
                     GameObject.Find("DropperTray").tag = "NotMove";
