@@ -23,7 +23,7 @@ public class BrainTests
         Assert.Contains("MaskObj3 inactive", trace);
         Assert.Contains("HairMachineMove hidden", trace);
         Assert.Contains("CottonTray tag Untagged", trace);
-        trace = play.Run("call BeginDrag CottonTray", Play.Times(20, "touch CottonInjury2 Cotton"), "wait 2.2");
+        trace = play.Run(Play.Cotton("CottonTray", "Cotton"));
         Assert.Contains("CottonTick shown", trace);
         trace = play.Run(Play.Drag("InjectionTray", "InjectionColl", "movingInjection2"),
             Play.Times(14, "call injectionFillingDrag SyringeHandle"), "wait 1.2");

@@ -37,7 +37,7 @@ public class KidneyTests
         var trace = play.Run("wait 1.2");
         Assert.Contains("Character sprite Kidney-cancer/G-2/1", trace);
         Assert.Equal(new Vector2(-121f, 134f).ToString(), Play.Object("KnifeCut").GetComponent<RectTransform>().anchoredPosition.ToString());
-        trace = play.Run("call BeginDrag CottonButton", Play.Times(20, "touch CottonInjury2 CottonMove"), "wait 2.2");
+        trace = play.Run(Play.Cotton("CottonButton", "CottonMove"));
         Assert.Contains("Cotton1Tick shown", trace);
         play.Run(Play.Drag("KnifeButton", "KnifeCut", "knife"), "pointer 0 500", "call KnifeDrag knife");
         for (var y = 499; y > 499 - 77; y--) trace = play.Run($"pointer 0 {y}", "call KnifeDrag knife");
@@ -72,7 +72,7 @@ public class KidneyTests
     public void CottonGelStitchesAndBandageLeadToTheLastScreen()
     {
         using var play = new Play("KidneyCancerGP4", 3);
-        var trace = play.Run("wait 1.3", "call BeginDrag CottonButton", Play.Times(20, "touch CottonInjury2 CottonMove"), "wait 2.2");
+        var trace = play.Run("wait 1.3", Play.Cotton("CottonButton", "CottonMove"));
         Assert.Contains("Character sprite Kidney-cancer/G-2/3", trace);
         Assert.Contains("Cotton2Tick shown", trace);
         trace = play.Run(Play.Drag("GelButton", "GelColl", "GelMove"), "wait 1.2", "call GelPastePress GelPaste", "wait 1.7");
@@ -92,7 +92,7 @@ public class KidneyTests
     public void UpwardKnifeStrokesCutNothing()
     {
         using var play = new Play("KidneyCancerGP2", 2);
-        play.Run("wait 1.2", "call BeginDrag CottonButton", Play.Times(20, "touch CottonInjury2 CottonMove"), "wait 2.2",
+        play.Run("wait 1.2", Play.Cotton("CottonButton", "CottonMove"),
             Play.Drag("KnifeButton", "KnifeCut", "knife"), "pointer 0 100", "call KnifeDrag knife");
         play.Run(Play.Times(10, "pointer 0 200", "call KnifeDrag knife"));
         play.Run("pointer 0 300", "call KnifeDrag knife");

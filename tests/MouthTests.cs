@@ -52,7 +52,7 @@ public class MouthTests
         Assert.Contains("LargeCancer hidden", trace);
         Assert.Contains("LazerTick shown", trace);
         Assert.Contains("CottonTray tag Untagged", trace);
-        trace = play.Run("call BeginDrag CottonTray", Play.Times(20, "touch CottonInjury2 Cotton"), "wait 2.2");
+        trace = play.Run(Play.Cotton("CottonTray", "Cotton"));
         Assert.Contains("CottonTick shown", trace);
         Assert.Contains("NeedleTray tag Untagged", trace);
         trace = play.Run(Play.Stitches);

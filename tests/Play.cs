@@ -56,6 +56,10 @@ public sealed class Play : IDisposable
         .Concat(new[] { "stay ShowerDirt4 SprayTool 49", "stay ShowerDirt5 SprayTool 49" })
         .Concat(Times(2, "stay ShowerDirt4 SprayTool", "stay ShowerDirt5 SprayTool")).Append("wait 0.5").ToArray();
 
+    /// <summary>The cotton rubbed on the second injury until it is clean.</summary>
+    public static string[] Cotton(string tray, string tool) =>
+        new[] { $"call BeginDrag {tray}" }.Concat(Times(20, $"touch CottonInjury2 {tool}")).Append("wait 2.2").ToArray();
+
     public static readonly string[] Droppers = Each(4, k => Drag("DropperTray", $"DropperInjury{k}", "DropperTool")
         .Concat(Times(5, "call dropperPointerDown DropperTool", "wait 0.35")).Append("wait 0.5").ToArray());
 

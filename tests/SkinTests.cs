@@ -8,7 +8,7 @@ public class SkinTests
     public void CottonInjectionAndTorchLeadToTheSecondScreen()
     {
         using var play = new Play("SkinCancerGP1", 4);
-        var trace = play.Run("wait 1.2", "call BeginDrag CottonTray", Play.Times(20, "touch CottonInjury2 Cotton"), "wait 2.2");
+        var trace = play.Run("wait 1.2", Play.Cotton("CottonTray", "Cotton"));
         Assert.Contains("Character sprite Skin-Cancer/G-1/ch-1", trace);
         Assert.Contains("CottonTick shown", trace);
         Assert.Contains("InjectionTray tag Untagged", trace);
