@@ -23,7 +23,7 @@ public class FinalScreenScript : MonoBehaviour
     string CharacterText3 = "I am a secretary and have to assist my boss, i was suffering from cancer which was affecting my job Now after having surgery i feel really good and active.";
     string CharacterText4 = "My job is really hard and i have to involve physically, due to cancer it was hard to manage my job but now after the surgery i am all good to go!";
     bool textAnimBool = true;
-    float wordsPerSecond = 3f;
+    float lettersPerSecond = 3f;
 
     bool settingClick = true;
 
@@ -83,35 +83,34 @@ public class FinalScreenScript : MonoBehaviour
             timeElapsed += Time.deltaTime*5;
             if (StaticVariables.CharacterSelect== 1)
             {
-                GameObject.Find("PopupText").GetComponent<Text>().text = GetWords(CharacterText1, timeElapsed * wordsPerSecond);
+                GameObject.Find("PopupText").GetComponent<Text>().text = GetLetters(CharacterText1, timeElapsed * lettersPerSecond);
             }
             else if (StaticVariables.CharacterSelect == 2)
             {
-                GameObject.Find("PopupText").GetComponent<Text>().text = GetWords(CharacterText2, timeElapsed * wordsPerSecond);
+                GameObject.Find("PopupText").GetComponent<Text>().text = GetLetters(CharacterText2, timeElapsed * lettersPerSecond);
             }
             else if (StaticVariables.CharacterSelect == 3)
             {
-                GameObject.Find("PopupText").GetComponent<Text>().text = GetWords(CharacterText3, timeElapsed * wordsPerSecond);
+                GameObject.Find("PopupText").GetComponent<Text>().text = GetLetters(CharacterText3, timeElapsed * lettersPerSecond);
             }
             else if (StaticVariables.CharacterSelect == 4)
             {
-                GameObject.Find("PopupText").GetComponent<Text>().text = GetWords(CharacterText4, timeElapsed * wordsPerSecond);
+                GameObject.Find("PopupText").GetComponent<Text>().text = GetLetters(CharacterText4, timeElapsed * lettersPerSecond);
             }
         }
     }
     /// <summary>
-    /// Despite its name, this counts characters, not words. For example, wordCount 15 returns the
-    /// first 14 characters.
+    /// Counts characters. For example, letterCount 15 returns the first 14 characters.
     /// </summary>
-    string GetWords(string text, float wordCount)
+    string GetLetters(string text, float letterCount)
     {
         print("Get Words Method");
-        float wordsLeft = wordCount;
+        float lettersLeft = letterCount;
         // For empty text the loop never runs, so the popup is never triggered.
         for (int i = 0; i < text.Length; i++)
         {
-            wordsLeft--;
-            if (wordsLeft <= 0)
+            lettersLeft--;
+            if (lettersLeft <= 0)
             {
                 return text.Substring(0, i);
             }
