@@ -625,9 +625,8 @@ public partial class CollisionCheck : MonoBehaviour
         GameObject.Find("Watch").transform.GetChild(0).GetComponent<Image>().enabled = false;
         GameObject.Find("TimerSound").GetComponent<AudioSource>().Stop();
 
-        // Each scene unlocks its next step by clearing a tag on a different object. Untagged
-        // likely stops the collision checks from treating that object as locked, which cannot be
-        // confirmed from this code.
+        // Each scene unlocks its next step by clearing a tag on a different object. BeginDrag
+        // skips a tray tagged NotMove, so the Untagged tray can be dragged.
         if (StaticVariables.gamePlayNo == 3)
         {
             GameObject.Find("NeedleTray").tag = "Untagged";

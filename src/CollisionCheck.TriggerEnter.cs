@@ -1281,8 +1281,8 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find("GelPaste").GetComponent<Image>().enabled = true;
 					GameObject.Find("GelPaste").GetComponent<TweenScale>().enabled = true;
 
-					// The hint is moved to its next position while hidden. It reappears there once
-					// whatever turns it back on runs.
+					// The hint is moved to its next position while hidden. It reappears there when
+					// GelAnim turns it back on.
 					GameObject.Find("HandHint").GetComponent<RectTransform>().anchoredPosition = new Vector2(240f,247f);
 					GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
 					GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
@@ -1945,8 +1945,9 @@ public partial class CollisionCheck : MonoBehaviour {
                 {
                     MSState.audioClipSound(11,0);
 
-                    // The BpCollider is not turned off, so the NotMove tag on the button is all
-                    // that is shown here to stand in the way of a second InvokeRepeating.
+                    // The BpCollider is not turned off. Only the NotMove tag, which stops the
+                    // button's tool being dragged again, stands in the way of a second
+                    // InvokeRepeating.
                     GameObject.Find("BloodPressureButton").tag = "NotMove";
                    
                     if(StaticVariables.CharacterSelect == 1)
@@ -2229,7 +2230,7 @@ public partial class CollisionCheck : MonoBehaviour {
                     // The second scissor cut only becomes live after the first, which makes
                     // Scissor1 come before Scissor2.
                     GameObject.Find("ScissorCutColl2").GetComponent<BoxCollider2D>().enabled = true;
-                    // Scissor1Attach is set here and is not cleared anywhere in this file.
+                    // Scissor1Attach is set here and cleared only by StaticVariables.ResetAllVariables.
                     StaticVariables.Scissor1Attach = true;
                     
                     

@@ -930,7 +930,7 @@ public class TouchTools : MonoBehaviour
                 }
             }
         }
-        // lastTouchPosition is written here. Of the code shown, only this line uses it.
+        // lastTouchPosition is written here and read nowhere.
         lastTouchPosition = Input.mousePosition;
     }
 
@@ -1315,8 +1315,8 @@ public class TouchTools : MonoBehaviour
 
     /// <summary>
     /// Scene 1 catcher step. The two catcher jaws slide in from off screen over 0.5 s. The
-    /// StaticVariables.CatcherButtonPressed flag makes this a single use; nothing shown here clears
-    /// it again.
+    /// StaticVariables.CatcherButtonPressed flag makes this a single use until
+    /// StaticVariables.ResetAllVariables clears it.
     /// </summary>
     public void CatcherButtonPress(RectTransform image)
     {
