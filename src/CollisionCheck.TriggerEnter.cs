@@ -2230,7 +2230,8 @@ public partial class CollisionCheck : MonoBehaviour {
                     // The second scissor cut only becomes live after the first, which makes
                     // Scissor1 come before Scissor2.
                     GameObject.Find("ScissorCutColl2").GetComponent<BoxCollider2D>().enabled = true;
-                    // Scissor1Attach is set here and cleared only by StaticVariables.ResetAllVariables.
+                    // Scissor1Attach is set here and cleared only by
+                    // StaticVariables.ResetAllVariables.
                     StaticVariables.Scissor1Attach = true;
                     
                     

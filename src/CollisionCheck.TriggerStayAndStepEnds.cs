@@ -54,8 +54,8 @@ public partial class CollisionCheck : MonoBehaviour
         GameObject.Find("OxygenParticles").transform.GetChild(1).GetComponent<ParticleSystem>().Stop();
         GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
         // Each finished step untags the next tool's button, which unlocks that tool: BeginDrag
-        // skips a button tagged NotMove. BloodPressure comes after oxygen, the thermometer after blood pressure, and
-        // the X-ray after the thermometer.
+        // skips a button tagged NotMove. BloodPressure comes after oxygen, the thermometer after
+        // blood pressure, and the X-ray after the thermometer.
         GameObject.Find("BloodPressureButton").tag = "Untagged";
         GameObject.Find("OxygenTick").GetComponent<Image>().enabled = true;
         StartCoroutine("CoinsRewardAnim", GameObject.Find("20Coins"));
